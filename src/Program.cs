@@ -25,7 +25,7 @@ static class Program
         {
             string[] paar = args[i].Split('=', 2);
             FieldInfo feld = rechnung.GetField(paar[0], BindingFlags.Public | BindingFlags.Instance);
-            if (feld == null || feld.FieldType != typeof(double))
+            if (feld == null)
                 return Fehler("Unbekanntes Feld: " + paar[0]);
             double wert;
             if (paar.Length < 2 || !double.TryParse(paar[1], NumberStyles.Float, CultureInfo.InvariantCulture, out wert))

@@ -1,6 +1,4 @@
 using System;
-using System.Runtime;
-using System.Runtime.InteropServices;
 
 class Kreditkosten: IDisposable
 {   
@@ -62,7 +60,7 @@ class Kreditkosten: IDisposable
     #region IDisposable Support
         private void Bereinigen() {}
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
                 Bereinigen();

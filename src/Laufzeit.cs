@@ -1,5 +1,4 @@
 using System;
-using System.Runtime;
 
 /// <summary>
 /// Inverts the Endkapital formulas for the term; zinssatz is overwritten as a fraction, so repeated

@@ -1,6 +1,4 @@
 using System;
-using System.Runtime;
-using System.Runtime.InteropServices;
 
 class Monatssparen: IDisposable
 {   
@@ -35,7 +33,7 @@ class Monatssparen: IDisposable
     #region IDisposable Support
         private void Bereinigen() {}
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
             if (disposing)
                 Bereinigen();

@@ -6,7 +6,7 @@ class Restzinsperioden
 
     public double unterjaehrig()
     {
-        double p, e;
+        double e;
         zinssatz=zinssatz/100.0;
         zinssatz=zinssatz/zinsperioden;           
         e=endkapital/startkapital;
@@ -14,8 +14,7 @@ class Restzinsperioden
         // Leftover sub-periods are whatever is needed beyond whole years; a result below zero
         // means the target is reached sooner.
         restzinsperioden=e/zinssatz-laufzeit*zinsperioden;
-        p= restzinsperioden;
-        return p;
+        return restzinsperioden;
     }       
 
     public double unterjaehrigex()

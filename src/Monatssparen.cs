@@ -26,7 +26,7 @@ class Monatssparen: IDisposable
         div=(potenz-1.0)/zinssatz;
         // Undoes endkapitalberechnung: the part of the target not covered by the grown base
         // capital, divided by annuity factor, mid-year uplift and 12.
-        monatsrate=((es/div)*(1.0)/(1.0+zinssatz/2.0)*1.0/12.0);
+        monatsrate=es/div/(1.0+zinssatz/2.0)/12.0;
         return monatsrate;
     }
 
